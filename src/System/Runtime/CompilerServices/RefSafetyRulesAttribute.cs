@@ -1,0 +1,15 @@
+using System;
+
+namespace System.Runtime.CompilerServices;
+
+[AttributeUsage(AttributeTargets.Module, AllowMultiple = false, Inherited = false)]
+internal sealed partial class RefSafetyRulesAttribute : Attribute
+{
+    /// <summary>
+    /// Only one instance per module is allowed; the version is stored unchanged.
+    /// </summary>
+    public RefSafetyRulesAttribute(int version)
+    {
+        this.ai = version;
+    }
+}

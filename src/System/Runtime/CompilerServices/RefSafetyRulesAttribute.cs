@@ -5,6 +5,7 @@ namespace System.Runtime.CompilerServices;
 [AttributeUsage(AttributeTargets.Module, AllowMultiple = false, Inherited = false)]
 internal sealed partial class RefSafetyRulesAttribute : Attribute
 {
+    internal readonly int ai;
     /// <summary>
     /// Only one instance per module is allowed; the version is stored unchanged.
     /// </summary>

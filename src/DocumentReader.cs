@@ -16,11 +16,11 @@ internal static class DocumentReader
 			// Per-entry header fields are read only to advance the stream before the record body.
 			reader.ReadInt64();
 			reader.ReadBoolean();
-			return ReadProject(reader);
+			return ReadDocument(reader);
 		}).ToArray();
 	}
 
-	private static DocumentRecord ReadProject(BinaryReader reader)
+	private static DocumentRecord ReadDocument(BinaryReader reader)
 	{
 		// Strings are length-prefixed, and field order must match the file exactly or later fields
 		// misread.
